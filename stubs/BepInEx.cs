@@ -5,14 +5,9 @@ using UnityEngine;
 
 namespace BepInEx
 {
-    public class BepInPlugin : Attribute
+    public class BepInPlugin(string guid, string name, string version) : Attribute
     {
-        public string Name;
-
-        public BepInPlugin(string guid, string name, string version)
-        {
-            Name = name;
-        }
+        public string Name = name;
     }
 
     public class BaseUnityPlugin : MonoBehaviour
