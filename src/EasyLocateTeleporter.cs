@@ -80,7 +80,7 @@ namespace EasyLocateTeleporter
             // so later hooks never touch a destroyed object.
             On.RoR2.TeleporterInteraction.OnDestroy += (orig, self) =>
             {
-                Destroy(nullException.gameObject);
+                if (nullException != null) Destroy(nullException.gameObject);
                 nullController = null;
                 nullException = null;
                 orig(self);

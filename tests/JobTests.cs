@@ -61,6 +61,7 @@ public class JobTests
         teleporter.OnInteractionBegin(null);
         Assert.False(marker.gameObject.activeSelf);
         teleporter.OnDestroy();
+        teleporter.OnDestroy();
         Assert.Null(UnityEngine.Object.FindObjectOfType<PositionIndicator>());
         Assert.Null(TeleporterInteraction.instance);
     }
