@@ -4,7 +4,6 @@ using BepInEx;
 using EntityStates;
 using RoR2;
 using UnityEngine;
-using Logger = UnityEngine.Logger;
 using Object = UnityEngine.Object;
 using RoR2.UI;
 

@@ -5,8 +5,6 @@ using System.Linq;
 
 namespace UnityEngine;
 
-public class Logger { }
-
 public class Object
 {
     private static readonly List<GameObject> scene = [];
