@@ -16,7 +16,7 @@ namespace EasyLocateTeleporter
         public const string PluginAuthor = "SampleMaker";
         public const string PluginName = "EasyLocateTeleporter";
         public const string PluginVersion = "1.0.1";
-        private PositionIndicator nullException;
+        private PositionIndicator indicator;
         private ChargeIndicatorController nullController;
 
         public void Awake()
@@ -31,15 +31,15 @@ namespace EasyLocateTeleporter
                 orig(self);
                 // One marker per portal; a second portal starting would overwrite these fields and
                 // leave the first marker untracked.
-                nullException = Instantiate(
+                indicator = Instantiate(
                     LegacyResourcesAPI.Load<GameObject>(
                         "Prefabs/PositionIndicators/TeleporterChargingPositionIndicator"),
                     self.transform.position, Quaternion.identity).GetComponent<PositionIndicator>();
-                nullController = nullException.GetComponent<ChargeIndicatorController>();
+                nullController = indicator.GetComponent<ChargeIndicatorController>();
                 // Hides the charge text so only the yellow sprite shows.
                 nullController.chargingText.gameObject.SetActive(false);
                 nullController.chargingText.enabled = false;
-                nullException.gameObject.SetActive(true);
+                indicator.gameObject.SetActive(true);
                 // All four states use the same colour so the marker never changes as the charge
                 // controller cycles.
                 nullController.spriteBaseColor = Color.yellow;
@@ -55,7 +55,7 @@ namespace EasyLocateTeleporter
                     TeleporterInteraction.instance.activationState ==
                     TeleporterInteraction.ActivationState.IdleToCharging)
                 {
-                    nullException.gameObject.SetActive(false);
+                    indicator.gameObject.SetActive(false);
                     nullController.gameObject.SetActive(false);
                 }
             };
@@ -63,7 +63,7 @@ namespace EasyLocateTeleporter
             On.RoR2.TeleporterInteraction.ChargingState.OnEnter += (orig, self) =>
             {
                 orig(self);
-                nullException.gameObject.SetActive(false);
+                indicator.gameObject.SetActive(false);
                 nullController.gameObject.SetActive(false);
             };
 
@@ -71,7 +71,7 @@ namespace EasyLocateTeleporter
             On.RoR2.TeleporterInteraction.OnInteractionBegin += (orig, self, interactor) =>
             {
                 orig(self, interactor);
-                nullException.gameObject.SetActive(false);
+                indicator.gameObject.SetActive(false);
                 nullController.gameObject.SetActive(false);
             };
 
@@ -79,9 +79,9 @@ namespace EasyLocateTeleporter
             // so later hooks never touch a destroyed object.
             On.RoR2.TeleporterInteraction.OnDestroy += (orig, self) =>
             {
-                if (nullException != null) Destroy(nullException.gameObject);
+                if (indicator != null) Destroy(indicator.gameObject);
                 nullController = null;
-                nullException = null;
+                indicator = null;
                 orig(self);
             };
         }
